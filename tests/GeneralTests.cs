@@ -106,6 +106,10 @@ namespace SystemClass.Tests
             Assert.True(General.IsDigit("0123"));
             Assert.False(General.IsDigit("12a"));
             Assert.False(General.IsDigit(""));
+            Assert.True(General.IsAlphaNumeric("Ab12"));
+            Assert.False(General.IsAlphaNumeric("Ab 12"));
+            Assert.False(General.IsAlphaNumeric("-1"));
+            Assert.False(General.IsAlphaNumeric(""));
             Assert.Equal(123L, General.GetNumber("AB-12/3"));
             Assert.Equal(0L, General.GetNumber("AB"));
             Assert.Equal(18446744073709551615UL, General.GetNumberUInt("X18446744073709551615"));
@@ -136,7 +140,7 @@ namespace SystemClass.Tests
             Assert.Equal(31, General.NoOfDays(12, 2023));
             Assert.Equal("March", General.cMonth(3));
             Assert.Equal("Jan", General.MonthName(1, true));
-            Assert.Equal("December", General.MonthName(12, false));
+            Assert.Equal("September", General.MonthName(9, false));
         }
 
         [Fact]

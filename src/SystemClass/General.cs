@@ -1366,10 +1366,10 @@ namespace SystemClass
                     if (EncExists)
                     {
                         gblboolUploadOnline = BrironexConvert.ToBoolean(GeneralClass.AESEncryption.Decrypt(leLine));
-                        gblstrUploadOnlineConn = BrironexConvert.ToString(objReader.ReadLine());
+                        gblstrUploadOnlineConn = BrironexConvert.ToString(GeneralClass.AESEncryption.Decrypt(objReader.ReadLine()));
 
                         gblboolUploadOffline = BrironexConvert.ToBoolean(GeneralClass.AESEncryption.Decrypt(objReader.ReadLine()));
-                        gblstrDownloadMastersConn = BrironexConvert.ToString(objReader.ReadLine());
+                        gblstrDownloadMastersConn = BrironexConvert.ToString(GeneralClass.AESEncryption.Decrypt(objReader.ReadLine()));
 
                         gblboolUploadAllVouchers = BrironexConvert.ToBoolean(GeneralClass.AESEncryption.Decrypt(objReader.ReadLine()));
                         BrironexConvert.ToString(GeneralClass.AESEncryption.Decrypt(objReader.ReadLine()));
@@ -1420,6 +1420,7 @@ namespace SystemClass
                     if (!EncExists)
                     {
                         System.IO.StreamWriter leFile = System.IO.File.CreateText(General.gblstrExecutableDir + @"\dbConsolidation.sys");
+                        leFile.WriteLine("XX2589/SEY/2020==");
 
                         leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolUploadOnline))); 
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrUploadOnlineConn));
@@ -2467,7 +2468,7 @@ namespace SystemClass
             if (strString != "")
             {
                 foreach (char c in strString)
-                    if ((c < '0') || (c > '9'))
+                    if (!((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z')))
                         return false;
                 return true;
             }
@@ -3033,7 +3034,7 @@ namespace SystemClass
                         sMonth = "August";
                         break;
                     case 9:
-                        sMonth = "Sepetember";
+                        sMonth = "September";
                         break;
                     case 10:
                         sMonth = "October";
