@@ -80,14 +80,12 @@ namespace SystemClass.Tests
                 "True", "", "False", "", "True", "", "True", "" };
             File.WriteAllLines(Path.Combine(Dir, "dbConsolidation.sys"), lines.Select((l, i) => i % 2 == 0 ? General.Encrypt(l) : l));
 
-            bool[] first = null;
             for (int read = 0; read < 2; read++)
             {
                 General.gblstrUploadOnlineConn = General.gblstrDownloadMastersConn = null;
                 General.GetDatabaseInfo();
                 bool[] flags = { General.gblboolUploadOnline, General.gblboolUploadOffline, General.gblboolUploadAllVouchers, General.gblboolUploadMvouchers,
                     General.gblboolDownloadMasters, General.gblboolDownloadOffline, General.gblboolDownloadAllVouchers, General.gblboolDownloadMVouchers };
-                first = first ?? flags;
 
                 Assert.Equal(new[] { true, false, true, false, true, false, true, true }, flags);
                 Assert.Equal("Server=a;Database=Up", General.gblstrUploadOnlineConn);
