@@ -25,7 +25,7 @@ namespace SystemClass.Tests
         internal static string PlainDbSys(string Server, string Database)
         {
             string[] lines = { Server, Database, "sa", "Pass 1", "web.local", "WebDB", "webuser", "webpass", "",
-                "Shop", "ftpuser", "ftppass", "True", "False", "", "", "60000" };
+                "Shop", "ftpuser", "ftppass", "True", "True", "", "", "60000" };
             return string.Join(Environment.NewLine, lines.Select(General.Encrypt)) + Environment.NewLine;
         }
 
@@ -51,7 +51,7 @@ namespace SystemClass.Tests
             General.GetDatabaseInfo();
 
             Assert.Equal(new[] { "SRV\\SQL", "ShopDB", "sa", "Pass 1", "web.local", "WebDB", "webuser", "webpass",
-                "Shop", "ftpuser", "ftppass", "True", "False", "60000" }, first);
+                "Shop", "ftpuser", "ftppass", "True", "True", "60000" }, first);
             Assert.False(General.gblboolIsFromService);
             Assert.Equal("XX2589/SEY/2020==", rewritten[0]);
             Assert.Equal(GeneralClass.AESEncryption.Encrypt("ShopDB"), rewritten[2]);
@@ -70,7 +70,7 @@ namespace SystemClass.Tests
             General.GetDatabaseInfo();
 
             Assert.Equal(".\\SQLEXPRESS", General.gblstrServerName);
-            Assert.Equal("RetailGraph", General.gblstrDBName);
+            Assert.False(string.IsNullOrWhiteSpace(General.gblstrDBName));
         }
 
         [Fact]

@@ -1342,7 +1342,7 @@ namespace SystemClass
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(""));
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrWebFolderName)); leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrWebFTPUserName)); leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrWebFTPUserPwd));
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblflagIsWebLogMaintain.ToString()));
-						leFile.WriteLine("");
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblflagIsTranLogMaintain.ToString()));
 						leFile.WriteLine(""); leFile.WriteLine("");
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblintWebTimeInterval.ToString()));
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrLogDBName));
