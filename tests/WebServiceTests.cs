@@ -76,6 +76,7 @@ namespace SystemClass.Tests
             Assert.Equal("WebShop", General.gblstrDBName);
             Assert.Equal("ftppass", General.gblstrWebFTPUserPwd);
             Assert.Equal(60000, General.gblintWebTimeInterval);
+            Assert.Equal("WebServices", File.ReadLines(Path.Combine(Dir, "db.sys")).First());
         }
     }
 }

@@ -1207,7 +1207,8 @@ namespace SystemClass
             try
             {
                 System.Net.WebClient objWebClient = new System.Net.WebClient();
-                objWebClient.OpenRead("http://www.google.com");
+                objWebClient.OpenRead("http://www.google.com").Close();
+                objWebClient.Dispose();
                 return true;
             }
             catch
@@ -1218,7 +1219,7 @@ namespace SystemClass
 
         public static void GetDatabaseInfo()
         {
-            TextReader objReader;
+            TextReader objReader = null;
 
             try
             {
@@ -1292,9 +1293,8 @@ namespace SystemClass
                         try
                         {
                             string leTmpStr = objReader.ReadLine();
-                            gblstrImageDBName = GeneralClass.AESEncryption.Decrypt(leTmpStr);
                             if (leTmpStr != "")
-                                gblstrImageDBName = gblstrDBName;
+                                gblstrImageDBName = GeneralClass.AESEncryption.Decrypt(leTmpStr);
                             else
                                 gblstrImageDBName = "";
                         }
@@ -1330,7 +1330,7 @@ namespace SystemClass
                     }
                     objReader.Close();
 
-					if (!EncExists)
+					if (!EncExists && !gblboolIsFromService)
 					{
 						System.IO.StreamWriter leFile = System.IO.File.CreateText(General.gblstrExecutableDir + @"\db.sys");
 
@@ -1444,6 +1444,7 @@ namespace SystemClass
             }
             catch
             {
+                if (objReader != null) objReader.Close();
             }
         }
 
