@@ -1422,21 +1422,21 @@ namespace SystemClass
                         System.IO.StreamWriter leFile = System.IO.File.CreateText(General.gblstrExecutableDir + @"\dbConsolidation.sys");
                         leFile.WriteLine("XX2589/SEY/2020==");
 
-                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolUploadOnline))); 
+                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolUploadOnline))); 
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrUploadOnlineConn));
-                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolUploadOffline))); 
+                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolUploadOffline))); 
 						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(General.gblstrDownloadMastersConn));
-                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolUploadAllVouchers)));
+                        leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolUploadAllVouchers)));
                         leFile.WriteLine(""); 
-						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolUploadMvouchers))); 
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolUploadMvouchers))); 
                         leFile.WriteLine(""); 
-						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolDownloadMasters))); 
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolDownloadMasters))); 
                         leFile.WriteLine(""); 
-						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolDownloadOffline))); 
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolDownloadOffline))); 
                         leFile.WriteLine(""); 
-						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolDownloadAllVouchers))); 
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolDownloadAllVouchers))); 
                         leFile.WriteLine(""); 
-						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString((object)General.gblboolDownloadMVouchers))); 
+						leFile.WriteLine(GeneralClass.AESEncryption.Encrypt(BrironexConvert.ToString(General.gblboolDownloadMVouchers))); 
                         leFile.WriteLine("");
                         leFile.Close();
                     }
@@ -1506,7 +1506,7 @@ namespace SystemClass
             gblstrRepFontStyle = GetSysDefValue("RepFontStyle", SysDef);
             gblstrDateFormat = GetSysDefValue("DateFormat", SysDef);
             leTmp = GetSysDefValue("DateFormatMfgExp", SysDef);
-            gblstrDateFormatMfgExp = leTmp == "" ? "MM/yy" : leTmp.ToString();
+            gblstrDateFormatMfgExp = leTmp == "" ? "MM/yy" : leTmp;
             gblstrBarcodePrint = GetSysDefValue("BarcodePrint", SysDef);
             gblstrBarcodeSave = GetSysDefValue("BarcodeSave", SysDef);
             gblstrBarcodeCancel = GetSysDefValue("BarcodeCancel", SysDef);
@@ -2522,7 +2522,7 @@ namespace SystemClass
             string aStr = "";
 
             Negative = amtn < 0.0M ? true : false;
-            aStr = BrironexConvert.ToString((object)Math.Round(Math.Abs(amtn), 2));
+            aStr = BrironexConvert.ToString(Math.Round(Math.Abs(amtn), 2));
 
             if (aStr.Contains("."))
             {
@@ -2535,23 +2535,23 @@ namespace SystemClass
 
             sixthn = 12; firstnu = 2; len = sixthn - firstnu;
             newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
-            tmpstr = tmpstr + (newS == "" ? "" : (newS.ToString() + " Crore"));
+            tmpstr = tmpstr + (newS == "" ? "" : (newS + " Crore"));
 
             aStr = aStr.Substring(firstnu); fifthn = len - firstnu;
             newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
-            tmpstr = tmpstr + (newS == "" ? "" : (newS.ToString() + " Lakh"));
+            tmpstr = tmpstr + (newS == "" ? "" : (newS + " Lakh"));
 
             aStr = aStr.Substring(firstnu); fourthn = fifthn - firstnu;
             newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
-            tmpstr = tmpstr + (newS == "" ? "" : (newS.ToString() + " Thousand"));
+            tmpstr = tmpstr + (newS == "" ? "" : (newS + " Thousand"));
 
             aStr = aStr.Substring(firstnu); firstnu = 1; thirdn = fourthn - firstnu;
             newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
-            tmpstr = tmpstr + (newS == "" ? "" : (newS.ToString() + " Hundred"));
+            tmpstr = tmpstr + (newS == "" ? "" : (newS + " Hundred"));
 
             aStr = aStr.Substring(firstnu); firstnu = 2; secondn = thirdn;
             newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
-            tmpstr = tmpstr + (newS == "" ? "" : (newS.ToString()));
+            tmpstr = tmpstr + newS;
 
             tmpstr = (Negative ? "(-)" : "") + tmpstr + (tmpstr == "" ? "" : (" Rupees"));
             
@@ -2559,7 +2559,7 @@ namespace SystemClass
             {
                 aStr = aStr.Substring(firstnu + 1);
                 newS = ntow(BrironexConvert.ToInt16(aStr));
-                tmpstr = tmpstr + (newS == "" ? "" : (" and Paise" + newS.ToString()));
+                tmpstr = tmpstr + (newS == "" ? "" : (" and Paise" + newS));
             }
 
             tmpstr = tmpstr + " Only";
