@@ -2516,8 +2516,7 @@ namespace SystemClass
         {
             string tmpstr = "";
             string newS;
-            int firstnu, secondn, thirdn, fourthn, fifthn, sixthn;
-            int len;
+            int partLen;
             bool Negative;
             string aStr = "";
 
@@ -2533,31 +2532,31 @@ namespace SystemClass
             else
                 aStr = aStr.PadLeft(9);
 
-            sixthn = 12; firstnu = 2; len = sixthn - firstnu;
-            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
+            partLen = 2;
+            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, partLen)));
             tmpstr = tmpstr + (newS == "" ? "" : (newS + " Crore"));
 
-            aStr = aStr.Substring(firstnu); fifthn = len - firstnu;
-            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
+            aStr = aStr.Substring(partLen);
+            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, partLen)));
             tmpstr = tmpstr + (newS == "" ? "" : (newS + " Lakh"));
 
-            aStr = aStr.Substring(firstnu); fourthn = fifthn - firstnu;
-            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
+            aStr = aStr.Substring(partLen);
+            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, partLen)));
             tmpstr = tmpstr + (newS == "" ? "" : (newS + " Thousand"));
 
-            aStr = aStr.Substring(firstnu); firstnu = 1; thirdn = fourthn - firstnu;
-            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
+            aStr = aStr.Substring(partLen); partLen = 1;
+            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, partLen)));
             tmpstr = tmpstr + (newS == "" ? "" : (newS + " Hundred"));
 
-            aStr = aStr.Substring(firstnu); firstnu = 2; secondn = thirdn;
-            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, firstnu)));
+            aStr = aStr.Substring(partLen); partLen = 2;
+            newS = ntow(BrironexConvert.ToInt16(aStr.Substring(0, partLen)));
             tmpstr = tmpstr + newS;
 
             tmpstr = (Negative ? "(-)" : "") + tmpstr + (tmpstr == "" ? "" : (" Rupees"));
             
             if (aStr.Contains("."))
             {
-                aStr = aStr.Substring(firstnu + 1);
+                aStr = aStr.Substring(partLen + 1);
                 newS = ntow(BrironexConvert.ToInt16(aStr));
                 tmpstr = tmpstr + (newS == "" ? "" : (" and Paise" + newS));
             }
@@ -2569,9 +2568,8 @@ namespace SystemClass
         /// Private Function to calculate the fractions and helping function for Rupees and Paise 
         private static string ntow(int n)
         {
-            int iCount;
+            int Tens;
             int Remainder;
-            int Quotient;
             string[] Strings_TY = new string[9];
             string[] Strings_LT_20 = new string[19];
 
@@ -2617,11 +2615,10 @@ namespace SystemClass
                 }
                 else
                 {
-                    Quotient = Math.DivRem(n, 10, out Remainder);
-                    iCount = (n / 10);
-                    if (iCount != 0)
+                    Tens = Math.DivRem(n, 10, out Remainder);
+                    if (Tens != 0)
                     {
-                        return (" " + Strings_TY[iCount - 1] + ((Remainder == 0) ? "" : (" " + Strings_LT_20[Remainder - 1])));
+                        return (" " + Strings_TY[Tens - 1] + ((Remainder == 0) ? "" : (" " + Strings_LT_20[Remainder - 1])));
                     }
                     else
                         return "";
