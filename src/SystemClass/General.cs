@@ -2308,8 +2308,7 @@ namespace SystemClass
 
         public static string GetSysDefValue(string SysDefKey, DataSet SysDef, long UserID)
         {
-            DataTable dt = SysDef.Tables[0];
-            return (GetSysDefValue(SysDefKey, dt, UserID));
+            return GetSysDefValue(SysDefKey, SysDef.Tables[0], UserID);
         }
 
         public static string GetSysDefValue(string SysDefKey, DataTable dtSysDef, long UserID)
